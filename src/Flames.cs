@@ -31,10 +31,7 @@ public class flames : MonoBehaviour {
 						  for(int i = 0; i < flameEmitters.Length; ++i) flameEmitters[i].emit = false;}
 			   }
 		
-/// <summary>
-/// Main is not a Unity callback, so this assignment runs only if something calls it.
-/// </summary>
-void  Main (){
+void  Start (){
 	audio.clip = flamesound;
 }
 }
