@@ -3,6 +3,7 @@ using System;
 using System.Collections.Generic;
 using System.Reflection;
 namespace UnityEngine;
+
 public struct Vector3 {}
 public struct Quaternion {}
 
@@ -51,6 +52,7 @@ public class Transform : Component {
 	public Quaternion rotation;
 	public Transform root => this;
 }
+
 public class MonoBehaviour : Component {}
 public class Rigidbody : Component {}
 public class Collider : Component {}
@@ -65,10 +67,12 @@ public class AudioSource : Component {
 }
 
 public static class Physics { public static void IgnoreCollision(Collider collider1, Collider collider2) {} }
+
 public static class Input {
 	public static string heldKey;
 	public static bool GetKey(string name) => name == heldKey;
 }
+
 public static class Time { public static float time; }
 
 public static class Player {
