@@ -19,7 +19,7 @@ public GameObject ReplaceDead;
             Rigidbody clone;
             clone = (Rigidbody)Instantiate(explosion, transform.position, transform.rotation);
             //for replacing objects that have been hit and need re-setting with new materials and components
-            var ParticleReset = (GameObject)Instantiate(ReplaceDead, transform.position, transform.rotation);
+            Instantiate(ReplaceDead, transform.position, transform.rotation);
             Physics.IgnoreCollision(clone.collider, transform.root.collider);
 
       }
